@@ -41,6 +41,13 @@ namespace FenlaVel.Tests
             Assert.Contains("resources/styles/common/noir.shared.smartcenter.baml", packed.Keys);
             Assert.Contains("resources/styles/common/noir.sheen.blue.baml", packed.Keys);
             Assert.Contains("resources/messagebox_trans.xml", packed.Keys);
+
+            // The icons that setImage loads are packed by the host application, here the example.
+            var icons = PackedResources("FenlaVel.Example.exe", "FenlaVel.Example.g.resources");
+            foreach (string name in new[] { "stop", "alert", "questionsmall", "info" })
+            {
+                Assert.Contains("resources/images/" + name + ".png", icons.Keys);
+            }
         }
 
         [Fact]
